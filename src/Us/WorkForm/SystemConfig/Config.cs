@@ -106,7 +106,7 @@ namespace Us.WorkForm.SystemConfig
                 attcomp.Value = companyName;
                 attsoft.Value = softName;
                 attId.Value = OId;
-                attUrl.Value = url; ;
+                attUrl.Value = url;
                 attIsAutoLogin.Value = "" + isAutoLogin;
                 attAppName.Value = softName;
                 attbackTime.Value = backTime;
