@@ -156,7 +156,6 @@ namespace Us.WorkForm.SystemConfig
         {
             if (File.Exists(filePath))
             {
-                string text = File.ReadAllText(filePath);
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(filePath);
@@ -175,7 +174,6 @@ namespace Us.WorkForm.SystemConfig
             //判断文档是否存在
             if (File.Exists(documentSavePath))
             {
-                string text1 = File.ReadAllText(documentSavePath);
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(documentSavePath);
@@ -183,8 +181,7 @@ namespace Us.WorkForm.SystemConfig
                 XmlNodeList nodeItem = xe.GetElementsByTagName("System");
                 if ((nodeItem.Item(0) as XmlElement).GetAttribute(key) != null)
                 {
-                    var value = (nodeItem.Item(0) as XmlElement).GetAttribute(key).ToString();
-                    return value;
+                    return (nodeItem.Item(0) as XmlElement).GetAttribute(key);
                 }
                 else
                 {
